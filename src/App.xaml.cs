@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ClickityClick
+{
+    public partial class App : Application
+    {
+    }
+}
