@@ -58,9 +58,9 @@ namespace ClickityClick
             Process.GetCurrentProcess().Kill();
         }
 
-        private async Task Delay(int howlong)
+        private async Task Delay(int milliseconds)
         {
-            await Task.Delay(howlong);
+            await Task.Delay(milliseconds);
         }
     }
 }
