@@ -41,8 +41,7 @@ namespace ClickityClick
 
         private async void agreeButton_Click(object sender, RoutedEventArgs e)
         {
-            // Acceptance is written before the restart so the new instance finds EULAPassed set to
-            // 1.
+            // Acceptance is written before the restart so the new instance finds EULAPassed set to 1.
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Northwind Works\\ClickityClick");
             rk.SetValue("EULAPassed", 1);
 
